@@ -1,0 +1,25 @@
+using UnityEngine;
+
+/// <summary>
+/// Pause exit: unfreezes time, clears the pause flag and reactivates the five controls before going
+/// to the Menu.
+/// </summary>
+public class Pause_exit : MonoBehaviour {
+	public GameObject left;
+	public GameObject right;
+	public GameObject jump;
+	public GameObject phitieu;
+	public GameObject attack;
+
+	void OnMouseDown () {
+		Time.timeScale = 1f;
+		Until.PAUSE = false;
+		left.GetComponent<EasyButton>().isActivated =true;
+		right.GetComponent<EasyButton>().isActivated =true;
+		jump.GetComponent<EasyButton>().isActivated =true;
+		phitieu.GetComponent<EasyButton>().isActivated =true;
+		attack.GetComponent<EasyButton>().isActivated =true;
+		Application.LoadLevel ("Menu");
+	}
+
+}

@@ -1,0 +1,52 @@
+using UnityEngine;
+using System.Collections;
+
+public class btn_phitieu : MonoBehaviour {
+	public GameObject text;
+	public GameObject buy;
+	private string textBuilder = string.Empty;
+	private string msg="Destroy the enemy's target\nto pass the level";
+	
+	
+	void OnMouseDown()
+	{
+		
+			// Buying adds 10 stars, so the buy button hides only from 15 stars up.
+			if(PlayerPrefs.GetInt("sotieu")>=15){
+				buy.SetActive(false);
+				msg="You have purchased";
+			}else{
+				buy.SetActive(true);
+				msg="Coins: 20$\nThrow objects\nExplosive power: 50";
+			}
+			StartShowInfo (msg);
+			Until.soitem = 3;
+	}
+	
+	#region ShowInfo
+	void StartShowInfo(string smg)
+	{
+		StartCoroutine(TextPicker(smg));
+	}
+	
+	IEnumerator TextPicker(string msg){
+		int index = 0;
+		char[] array = msg.ToCharArray ();
+		textBuilder = string.Empty;
+		while(index < array.Length){
+			yield return new WaitForSeconds(0.01f);//tốc độ theo từng kí tự
+			textBuilder += getChar (index, array);
+			text.guiText.text = textBuilder;
+			index++;
+		}
+		
+	}
+	string getChar(int index,char[] array)
+	{
+		if(array.Length>index)
+			return array[index].ToString();
+		else
+			return string.Empty;
+	}
+	#endregion
+}
