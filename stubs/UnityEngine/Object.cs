@@ -52,7 +52,10 @@ namespace UnityEngine {
 
 		/// <summary>Runs the new component's Awake at once.</summary>
 		public Component AddComponent (Type componentType) {
-			Component component = (Component)Activator.CreateInstance(componentType);
+			return Attach((Component)Activator.CreateInstance(componentType));
+		}
+
+		internal Component Attach (Component component) {
 			component.gameObject = this;
 			components.Add(component);
 			Engine.Send(component, "Awake");
