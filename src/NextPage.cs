@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Help pager; i is static, so the page index survives while the scene reloads.
+/// Help pager; i is static, so PrePage reads it, and Start sets it back to the first page.
 /// </summary>
 public class NextPage : MonoBehaviour {
 	public GameObject[] _Page;
@@ -9,6 +9,7 @@ public class NextPage : MonoBehaviour {
 	public static int i = 0;
 	private bool move ;
 	void Start () {
+		i = 0;
 		pre.SetActive(false);
 	}
 	

@@ -46,7 +46,7 @@ public class OnGUIComponent : GUIComponent {
 		Vector2 size = lableStyle.CalcSize(new GUIContent(m_lableString));
 		
 		// The first box sits top-left with 10 px of padding around the measured label.
-		m_lableBoxRect = new Rect(0,0, size.x + 10, size.y + 20);
+		m_lableBoxRect = new Rect(0,0, size.x + 20, size.y + 20);
 		m_lableRect = new Rect(10, 10, size.x, size.y);
 		
 		

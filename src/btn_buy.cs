@@ -81,6 +81,7 @@ public class btn_buy : MonoBehaviour {
 	#region ShowInfo
 	void StartShowInfo(string smg)
 	{
+		StopAllCoroutines();
 		StartCoroutine(TextPicker(smg));
 	}
 	
@@ -88,8 +89,7 @@ public class btn_buy : MonoBehaviour {
 		int index = 0;
 		char[] array = msg.ToCharArray ();
 		textBuilder = string.Empty;
-		// Each new call clears textBuilder, but an older coroutine still running can type into the
-		// same label.
+		// Each new call stops the older one and clears textBuilder.
 		while(index < array.Length){
 			yield return new WaitForSeconds(0.01f);//tốc độ theo từng kí tự
 			textBuilder += getChar (index, array);

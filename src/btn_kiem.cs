@@ -26,6 +26,7 @@ public class btn_kiem : MonoBehaviour {
 	#region ShowInfo
 	void StartShowInfo(string smg)
 	{
+		StopAllCoroutines();
 		StartCoroutine(TextPicker(smg));
 	}
 	

@@ -26,6 +26,7 @@ public class btn_mau : MonoBehaviour {
 	#region ShowInfo
 	void StartShowInfo(string smg)
 	{
+		StopAllCoroutines();
 		StartCoroutine(TextPicker(smg));
 	}
 	

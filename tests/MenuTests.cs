@@ -64,7 +64,8 @@ public class MenuTests : SceneTest {
 		next._Page = pre._Page = pages;
 		next.pre = pre.gameObject;
 		pre.next = next.gameObject;
-		NextPage.i = 0;
+		// The last page's index, as left by an earlier visit to the help scene.
+		NextPage.i = 2;
 		Engine.Frame(0f);
 		Assert.False(pre.gameObject.activeSelf);
 

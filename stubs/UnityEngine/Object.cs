@@ -118,6 +118,10 @@ namespace UnityEngine {
 		public void StartCoroutine (IEnumerator routine) {
 			Engine.Step(this, routine);
 		}
+
+		public void StopAllCoroutines () {
+			Engine.Stop(this);
+		}
 	}
 
 	public class WaitForSeconds {
