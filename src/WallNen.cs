@@ -14,9 +14,9 @@ public class WallNen : MonoBehaviour {
 	}
 	
 	#region ShowInfo
-	void StartShowInfo(string smg)
+	void StartShowInfo(string msg)
 	{
-		StartCoroutine(TextPicker(smg));
+		StartCoroutine(TextPicker(msg));
 	}
 	
 	IEnumerator TextPicker(string msg){

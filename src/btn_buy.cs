@@ -79,10 +79,10 @@ public class btn_buy : MonoBehaviour {
 		} 
 	}
 	#region ShowInfo
-	void StartShowInfo(string smg)
+	void StartShowInfo(string msg)
 	{
 		StopAllCoroutines();
-		StartCoroutine(TextPicker(smg));
+		StartCoroutine(TextPicker(msg));
 	}
 	
 	IEnumerator TextPicker(string msg){
